@@ -65,9 +65,6 @@ namespace DeviceStandIn
                         rotating = parts[0] == "startrotation";
                         Reply(rotating ? "rotation started, every " + timer + " s" : "rotation stopped");
                         break;
-                    default:
-                        Reply("unknown command");
-                        break;
                 }
             }
         }
