@@ -13,8 +13,8 @@ namespace DQR111
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Null until Connect succeeds. Every command handler checks for null and reopens the port
-        /// if it is closed, reusing the settings from Connect.
+        /// Null until Connect succeeds, and again after Disconnect. Every command handler checks for
+        /// null and reopens the port if it is closed, reusing the settings from Connect.
         /// </summary>
         public SerialPortStream comSerial;
 
@@ -156,6 +156,7 @@ namespace DQR111
                         comSerial.Close();
                     }
                     comSerial.Dispose();
+                    comSerial = null;
                 }
                 MessageBox.Show("disconnected");
             }
@@ -202,7 +203,7 @@ namespace DQR111
                         }
                         else
                         {
-                            resp = resp + step1;
+                            resp = resp + step1 + " ";
 
                             // Whole-line match only, so "EXIT " ends the loop but "exit ok" does
                             // not.
@@ -230,8 +231,9 @@ namespace DQR111
                 // Captures the digits just before " exit", e.g. "free 20480 exit" yields 20480.
                 string regex = @"(\d+) exit";
 
-                // Lines were joined with no separator. Whitespace runs are collapsed to one space
-                // before matching.
+                // Each non-blank line was joined with a space after it, so a number and an "exit"
+                // on the next line stay apart. Whitespace runs are collapsed to one space before
+                // matching.
                 resp = Regex.Replace(resp.Replace(Environment.NewLine, ""), @"\s+", " ");
 
                 Match match = Regex.Match(resp.ToLower(), regex);
@@ -490,7 +492,8 @@ namespace DQR111
                                 #region send data to module
                                 
                                 // Chunks are sent only when the header reply contains "start"
-                                // (case-insensitive).
+                                // (case-insensitive). Otherwise the user is told the upload did
+                                // not start.
                                 if (resp.ToLower().Contains("start"))
                                 {
                                     // i is the chunk size and j the byte offset. For 2500 bytes
@@ -559,6 +562,11 @@ namespace DQR111
 
                                         #endregion
                                     }
+                                }
+                                else
+                                {
+                                    MessageBox.Show("upload does not start please check log");
+                                    return;
                                 }
                                 #endregion
 

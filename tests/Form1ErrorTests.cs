@@ -97,6 +97,7 @@ namespace DQR111.Tests
                 string header = home.Exchange("sendbinbtn", "busy\r\nexit\r\n");
                 Assert.StartsWith("sending**1.jpeg**", header);
                 Assert.Equal(0, home.Unread);
+                Assert.Equal("upload does not start please check log", home.Boxes.Last());
                 File.Delete(home.Picked);
             }
         }

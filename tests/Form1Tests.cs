@@ -36,14 +36,17 @@ namespace DQR111.Tests
         }
 
         [Fact]
-        public void ConnectAndDisconnectThenACommandOpensThePortAgain()
+        public void ConnectAndDisconnectThenACommandAsksForAConnection()
         {
             using (var home = new Harness())
             {
                 home.Connect();
                 home.Click("button3");
                 Assert.Equal("disconnected", home.Boxes.Last());
+                home.Click("sendtimebtn");
+                Assert.Equal("please connect serial port first", home.Boxes.Last());
 
+                home.Connect();
                 home.Get<TextBox>("timetxt").Text = "7";
                 string command = home.Exchange("sendtimebtn", "exit\r\n");
                 Assert.Equal("settimer**7", command);
@@ -59,6 +62,9 @@ namespace DQR111.Tests
                 home.Connect();
                 string command = home.Exchange("showfreememorybtn", "free 20480\r\nexit\r\n");
                 Assert.Equal("freeSize", command);
+                Assert.Equal("20480", home.Boxes.Last());
+
+                home.Exchange("showfreememorybtn", "20480\nexit\n");
                 Assert.Equal("20480", home.Boxes.Last());
             }
         }
