@@ -31,16 +31,16 @@ namespace DQR111
             this.label6 = new System.Windows.Forms.Label();
             this.timetxt = new System.Windows.Forms.TextBox();
             this.sendbinbtn = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
+            this.disconnectBtn = new System.Windows.Forms.Button();
             this.label15 = new System.Windows.Forms.Label();
             this.label16 = new System.Windows.Forms.Label();
             this.baudrateTxt = new System.Windows.Forms.TextBox();
             this.connectBtn = new System.Windows.Forms.Button();
             this.refreshPortBtn = new System.Windows.Forms.Button();
             this.comCmb = new System.Windows.Forms.ComboBox();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
+            this.fileinfobtn = new System.Windows.Forms.Button();
+            this.startrotationbtn = new System.Windows.Forms.Button();
+            this.stoprotationbtn = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // filenumbercmb
@@ -176,15 +176,15 @@ namespace DQR111
             this.sendbinbtn.UseVisualStyleBackColor = true;
             this.sendbinbtn.Click += new System.EventHandler(this.sendbinbtn_Click);
             // 
-            // button3
+            // disconnectBtn
             // 
-            this.button3.Location = new System.Drawing.Point(180, 41);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(75, 23);
-            this.button3.TabIndex = 4;
-            this.button3.Text = "Dis Connect";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.disconnectBtn.Location = new System.Drawing.Point(180, 41);
+            this.disconnectBtn.Name = "disconnectBtn";
+            this.disconnectBtn.Size = new System.Drawing.Size(75, 23);
+            this.disconnectBtn.TabIndex = 4;
+            this.disconnectBtn.Text = "Dis Connect";
+            this.disconnectBtn.UseVisualStyleBackColor = true;
+            this.disconnectBtn.Click += new System.EventHandler(this.disconnectBtn_Click);
             // 
             // label15
             // 
@@ -242,47 +242,47 @@ namespace DQR111
             this.comCmb.Size = new System.Drawing.Size(104, 21);
             this.comCmb.TabIndex = 0;
             // 
-            // button1
+            // fileinfobtn
             // 
-            this.button1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button1.Location = new System.Drawing.Point(255, 126);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(90, 23);
-            this.button1.TabIndex = 13;
-            this.button1.Text = "File Info";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.fileinfobtn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.fileinfobtn.Location = new System.Drawing.Point(255, 126);
+            this.fileinfobtn.Name = "fileinfobtn";
+            this.fileinfobtn.Size = new System.Drawing.Size(90, 23);
+            this.fileinfobtn.TabIndex = 13;
+            this.fileinfobtn.Text = "File Info";
+            this.fileinfobtn.UseVisualStyleBackColor = true;
+            this.fileinfobtn.Click += new System.EventHandler(this.fileinfobtn_Click);
             // 
-            // button2
+            // startrotationbtn
             // 
-            this.button2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button2.Location = new System.Drawing.Point(350, 126);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(90, 23);
-            this.button2.TabIndex = 14;
-            this.button2.Text = "Start Ad";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.startrotationbtn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.startrotationbtn.Location = new System.Drawing.Point(350, 126);
+            this.startrotationbtn.Name = "startrotationbtn";
+            this.startrotationbtn.Size = new System.Drawing.Size(90, 23);
+            this.startrotationbtn.TabIndex = 14;
+            this.startrotationbtn.Text = "Start Ad";
+            this.startrotationbtn.UseVisualStyleBackColor = true;
+            this.startrotationbtn.Click += new System.EventHandler(this.startrotationbtn_Click);
             // 
-            // button4
+            // stoprotationbtn
             // 
-            this.button4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button4.Location = new System.Drawing.Point(446, 126);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(90, 23);
-            this.button4.TabIndex = 15;
-            this.button4.Text = "Stop Ad";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.stoprotationbtn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.stoprotationbtn.Location = new System.Drawing.Point(446, 126);
+            this.stoprotationbtn.Name = "stoprotationbtn";
+            this.stoprotationbtn.Size = new System.Drawing.Size(90, 23);
+            this.stoprotationbtn.TabIndex = 15;
+            this.stoprotationbtn.Text = "Stop Ad";
+            this.stoprotationbtn.UseVisualStyleBackColor = true;
+            this.stoprotationbtn.Click += new System.EventHandler(this.stoprotationbtn_Click);
             // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 483);
-            this.Controls.Add(this.button4);
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.stoprotationbtn);
+            this.Controls.Add(this.startrotationbtn);
+            this.Controls.Add(this.fileinfobtn);
             this.Controls.Add(this.filenumbercmb);
             this.Controls.Add(this.deletefilebtn);
             this.Controls.Add(this.clearfilebtn);
@@ -297,7 +297,7 @@ namespace DQR111
             this.Controls.Add(this.label6);
             this.Controls.Add(this.timetxt);
             this.Controls.Add(this.sendbinbtn);
-            this.Controls.Add(this.button3);
+            this.Controls.Add(this.disconnectBtn);
             this.Controls.Add(this.label15);
             this.Controls.Add(this.label16);
             this.Controls.Add(this.baudrateTxt);
@@ -328,15 +328,15 @@ namespace DQR111
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TextBox timetxt;
         private System.Windows.Forms.Button sendbinbtn;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button disconnectBtn;
         internal System.Windows.Forms.Label label15;
         internal System.Windows.Forms.Label label16;
         private System.Windows.Forms.TextBox baudrateTxt;
         private System.Windows.Forms.Button connectBtn;
         private System.Windows.Forms.Button refreshPortBtn;
         private System.Windows.Forms.ComboBox comCmb;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button fileinfobtn;
+        private System.Windows.Forms.Button startrotationbtn;
+        private System.Windows.Forms.Button stoprotationbtn;
     }
 }

@@ -145,7 +145,7 @@ namespace DQR111
             }
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void disconnectBtn_Click(object sender, EventArgs e)
         {
             try
             {
@@ -759,7 +759,7 @@ namespace DQR111
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void fileinfobtn_Click(object sender, EventArgs e)
         {
             try
             {
@@ -832,7 +832,7 @@ namespace DQR111
             logtxt.Text = "";
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void startrotationbtn_Click(object sender, EventArgs e)
         {
             try
             {
@@ -880,7 +880,7 @@ namespace DQR111
             }
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void stoprotationbtn_Click(object sender, EventArgs e)
         {
             try
             {

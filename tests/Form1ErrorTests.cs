@@ -17,9 +17,9 @@ namespace DQR111.Tests
         [InlineData("sendbinbtn")]
         [InlineData("clearfilebtn")]
         [InlineData("deletefilebtn")]
-        [InlineData("button1")]
-        [InlineData("button2")]
-        [InlineData("button4")]
+        [InlineData("fileinfobtn")]
+        [InlineData("startrotationbtn")]
+        [InlineData("stoprotationbtn")]
         public void ACommandBeforeConnectAsksForTheConnection(string button)
         {
             using (var home = new Harness())

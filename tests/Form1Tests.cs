@@ -41,7 +41,7 @@ namespace DQR111.Tests
             using (var home = new Harness())
             {
                 home.Connect();
-                home.Click("button3");
+                home.Click("disconnectBtn");
                 Assert.Equal("disconnected", home.Boxes.Last());
                 home.Click("sendtimebtn");
                 Assert.Equal("please connect serial port first", home.Boxes.Last());
@@ -117,9 +117,9 @@ namespace DQR111.Tests
         }
 
         [Theory]
-        [InlineData("button1", "fileinfo")]
-        [InlineData("button2", "startrotation")]
-        [InlineData("button4", "stoprotation")]
+        [InlineData("fileinfobtn", "fileinfo")]
+        [InlineData("startrotationbtn", "startrotation")]
+        [InlineData("stoprotationbtn", "stoprotation")]
         public void OneLineCommandsLogTheirReply(string button, string expected)
         {
             using (var home = new Harness())
@@ -137,7 +137,7 @@ namespace DQR111.Tests
             using (var home = new Harness())
             {
                 home.Connect();
-                home.Exchange("button2", "rotation started\r\n");
+                home.Exchange("startrotationbtn", "rotation started\r\n");
                 var log = home.Get<TextBox>("logtxt");
                 Assert.True(Harness.WaitFor(() => log.Text != "", 2500));
                 string[] lines = log.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
