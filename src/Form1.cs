@@ -517,7 +517,6 @@ namespace DQR111
                                         #region check ok for got data
 
                                         string readagain = "";
-                                        int looplimit = 0;
 
                                         // Unlike the command replies, this wait has no line limit.
                                         // Blank and unrelated lines are skipped, and any
@@ -784,15 +783,9 @@ namespace DQR111
 
                 comSerial.WriteLine(data);
 
-                string resp = "";
-                bool breaklive = true;
-                int count = 0;
-
                 // Reads a single line only, with no wait for "exit". Any further lines stay
                 // buffered until something else reads or discards them.
-                string step1 = comSerial.ReadLine();
-
-                resp = resp + step1;
+                string resp = comSerial.ReadLine();
 
 
                 log = log.Insert(0, DateTime.Now.ToString() + " :- " + data + Environment.NewLine);
@@ -857,14 +850,8 @@ namespace DQR111
 
                 comSerial.WriteLine(data);
 
-                string resp = "";
-                bool breaklive = true;
-                int count = 0;
-
                 // Only the first reply line is read and logged.
-                string step1 = comSerial.ReadLine();
-
-                resp = resp + step1;
+                string resp = comSerial.ReadLine();
 
 
                 log = log.Insert(0, DateTime.Now.ToString() + " :- " + data + Environment.NewLine);
@@ -905,14 +892,8 @@ namespace DQR111
 
                 comSerial.WriteLine(data);
 
-                string resp = "";
-                bool breaklive = true;
-                int count = 0;
-
                 // Only the first reply line is read and logged.
-                string step1 = comSerial.ReadLine();
-
-                resp = resp + step1;
+                string resp = comSerial.ReadLine();
 
 
                 log = log.Insert(0, DateTime.Now.ToString() + " :- " + data + Environment.NewLine);
