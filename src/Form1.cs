@@ -129,7 +129,7 @@ namespace DQR111
                 // Port name comes from the editable combo and the speed from the text box. A
                 // non-numeric speed throws in Convert.ToInt32 and is shown by the catch below.
                 // Framing is 8 data bits, no parity, one stop bit.
-                comSerial = new SerialPortStream(comCmb.Text.ToString(), Convert.ToInt32(baudrateTxt.Text.ToString()), 8, RJCP.IO.Ports.Parity.None, RJCP.IO.Ports.StopBits.One);
+                comSerial = new SerialPortStream(comCmb.Text, Convert.ToInt32(baudrateTxt.Text), 8, RJCP.IO.Ports.Parity.None, RJCP.IO.Ports.StopBits.One);
                 // RTS and DTR are set before Open, so they already apply when the port opens.
                 comSerial.RtsEnable = false;
                 comSerial.DtrEnable = false;
@@ -207,7 +207,7 @@ namespace DQR111
 
                             // Whole-line match only, so "EXIT " ends the loop but "exit ok" does
                             // not.
-                            if (step1.ToLower().ToString().Trim() == "exit")
+                            if (step1.ToLower().Trim() == "exit")
                             {
                                 break;
                             }
@@ -264,7 +264,7 @@ namespace DQR111
 
                 int timeNum = 0;
 
-                if (int.TryParse(timetxt.Text.ToString(), out timeNum))
+                if (int.TryParse(timetxt.Text, out timeNum))
                 {
                     #region serial not found
                     if (comSerial == null)
@@ -285,7 +285,7 @@ namespace DQR111
 
                     // Sends the box text as typed, not the parsed timeNum, e.g. "settimer**10".
                     // The label gives the unit as seconds.
-                    string data = "settimer**" + timetxt.Text.ToString();
+                    string data = "settimer**" + timetxt.Text;
 
                     comSerial.WriteLine(data);
 
@@ -306,7 +306,7 @@ namespace DQR111
                             {
                                 resp = resp + step1;
 
-                                if (step1.ToLower().ToString().Trim() == "exit")
+                                if (step1.ToLower().Trim() == "exit")
                                 {
                                     break;
                                 }
@@ -359,13 +359,13 @@ namespace DQR111
 
                     int fileNumber = 0;
 
-                    if (int.TryParse(filenumbercmb.Text.ToString(), out fileNumber))
+                    if (int.TryParse(filenumbercmb.Text, out fileNumber))
                     {
                         int Chunknumber = 0;
 
                         // The chunk size must be positive. With zero, j += i would never advance
                         // and the send loop would never end.
-                        if (int.TryParse(chunktxt.Text.ToString(), out Chunknumber) && Chunknumber > 0)
+                        if (int.TryParse(chunktxt.Text, out Chunknumber) && Chunknumber > 0)
                         {
                             #region serial not found
                             if (comSerial == null)
@@ -448,7 +448,7 @@ namespace DQR111
                                 // Header is "sending**<number>.jpeg**<total bytes>**<chunk size>",
                                 // e.g. "sending**3.jpeg**40960**1024". The name always ends in
                                 // ".jpeg", whatever the picked file's format.
-                                string data = "sending**" + filenumbercmb.Text.ToString() + ".jpeg" + "**" + fileData.Length + "**" + chunktxt.Text.ToString();
+                                string data = "sending**" + filenumbercmb.Text + ".jpeg" + "**" + fileData.Length + "**" + chunktxt.Text;
 
                                 comSerial.WriteLine(data);
 
@@ -470,12 +470,12 @@ namespace DQR111
                                         {
                                             resp = resp + step1;
 
-                                            if (step1.ToLower().ToString().Trim() == "exit")
+                                            if (step1.ToLower().Trim() == "exit")
                                             {
                                                 break;
                                             }
                                         }
-                                        System.Threading.Thread.Sleep(100);
+                                        Thread.Sleep(100);
                                         count++;
                                     }
                                     else
@@ -498,7 +498,7 @@ namespace DQR111
                                 {
                                     // i is the chunk size and j the byte offset. For 2500 bytes
                                     // with chunk 1024 the pieces are 1024, 1024 and 452 bytes.
-                                    for (int i = Convert.ToInt32(chunktxt.Text.ToString()), j = 0; j < fileData.Length; j += i)
+                                    for (int i = Chunknumber, j = 0; j < fileData.Length; j += i)
                                     {
                                         int chunkSize = Math.Min(i, fileData.Length - j); // Ensure we don't exceed the array bounds
                                         byte[] chunk = new byte[chunkSize];
@@ -538,14 +538,14 @@ namespace DQR111
                                                     // Contains rather than equality, so "ok" anywhere in
                                                     // the trimmed, lowercased line counts as the
                                                     // acknowledgement.
-                                                    if (step1.ToString().Trim().ToLower().Contains("ok"))
+                                                    if (step1.Trim().ToLower().Contains("ok"))
                                                     {
                                                         readagain = readagain + " " + step1;
                                                         break;
                                                     }
                                                 }
 
-                                                System.Threading.Thread.Sleep(30);
+                                                Thread.Sleep(30);
                                             }
                                             catch
                                             {
@@ -602,7 +602,7 @@ namespace DQR111
         {
             int fileNumber = 0;
 
-            if (int.TryParse(filenumbercmb.Text.ToString(), out fileNumber))
+            if (int.TryParse(filenumbercmb.Text, out fileNumber))
             {
 
                 try
@@ -624,7 +624,7 @@ namespace DQR111
 
                     #region send data
 
-                    string data = "clear**" + filenumbercmb.Text.ToString() + ".jpeg";
+                    string data = "clear**" + filenumbercmb.Text + ".jpeg";
 
                     comSerial.WriteLine(data);
 
@@ -645,7 +645,7 @@ namespace DQR111
                             {
                                 resp = resp + step1;
 
-                                if (step1.ToLower().ToString().Trim() == "exit")
+                                if (step1.ToLower().Trim() == "exit")
                                 {
                                     break;
                                 }
@@ -682,7 +682,7 @@ namespace DQR111
         {
             int fileNumber = 0;
 
-            if (int.TryParse(filenumbercmb.Text.ToString(), out fileNumber))
+            if (int.TryParse(filenumbercmb.Text, out fileNumber))
             {
 
                 try
@@ -704,7 +704,7 @@ namespace DQR111
 
                     #region send data
 
-                    string data = "delete**" + filenumbercmb.Text.ToString() + ".jpeg";
+                    string data = "delete**" + filenumbercmb.Text + ".jpeg";
 
                     comSerial.WriteLine(data);
 
@@ -725,7 +725,7 @@ namespace DQR111
                             {
                                 resp = resp + step1;
 
-                                if (step1.ToLower().ToString().Trim() == "exit")
+                                if (step1.ToLower().Trim() == "exit")
                                 {
                                     break;
                                 }
